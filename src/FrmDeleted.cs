@@ -1,0 +1,12 @@
+using DevExpress.XtraEditors;
+
+namespace Avatar
+{
+    public class FrmDeleted : XtraForm
+    {
+        public FrmDeleted()
+        {
+            this.Text = "单据回收站";
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using DevExpress.XtraEditors;
+
+namespace Avatar
+{
+    public class FrmTenant : XtraForm
+    {
+        public FrmTenant()
+        {
+            this.Text = "房客信息";
+        }
+    }
+}
