@@ -31,7 +31,8 @@ namespace Avatar
 
         public static DataGridView Grid(Form form, params Control[] tools)
         {
-            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             var row = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             row.Controls.AddRange(tools);
             form.Controls.Add(grid);

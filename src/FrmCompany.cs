@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmCompany : XtraForm
+    public class FrmCompany : FrmGrid
     {
-        public FrmCompany()
-        {
-            this.Text = "公司抬头";
-        }
+        public FrmCompany() : base("Company", "公司抬头", "公司名称") { }
     }
 }

@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmPaytype : XtraForm
+    public class FrmPaytype : FrmGrid
     {
-        public FrmPaytype()
-        {
-            this.Text = "收款方式";
-        }
+        public FrmPaytype() : base("Paytype", "收款方式", "收款方式") { }
     }
 }

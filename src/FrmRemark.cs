@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmRemark : XtraForm
+    public class FrmRemark : FrmGrid
     {
-        public FrmRemark()
-        {
-            this.Text = "备注";
-        }
+        public FrmRemark() : base("Remark", "备注", "备注") { }
     }
 }

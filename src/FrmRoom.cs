@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmRoom : XtraForm
+    public class FrmRoom : FrmGrid
     {
-        public FrmRoom()
-        {
-            this.Text = "房间信息";
-        }
+        public FrmRoom() : base("Room", "房间信息", "房间号", "备注") { }
     }
 }

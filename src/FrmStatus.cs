@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmStatus : XtraForm
+    public class FrmStatus : FrmGrid
     {
-        public FrmStatus()
-        {
-            this.Text = "单据状态";
-        }
+        public FrmStatus() : base("Status", "单据状态", "单据状态") { }
     }
 }

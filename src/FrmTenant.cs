@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmTenant : XtraForm
+    public class FrmTenant : FrmGrid
     {
-        public FrmTenant()
-        {
-            this.Text = "房客信息";
-        }
+        public FrmTenant() : base("Tenant", "房客信息", "姓名", "电话", "房间号") { }
     }
 }

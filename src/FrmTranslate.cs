@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmTranslate : XtraForm
+    public class FrmTranslate : FrmGrid
     {
-        public FrmTranslate()
-        {
-            this.Text = "数据字典";
-        }
+        public FrmTranslate() : base("Translate", "数据字典", "原文", "译文") { }
     }
 }

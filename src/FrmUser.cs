@@ -1,12 +1,7 @@
-using DevExpress.XtraEditors;
-
 namespace Avatar
 {
-    public class FrmUser : XtraForm
+    public class FrmUser : FrmGrid
     {
-        public FrmUser()
-        {
-            this.Text = "用户管理";
-        }
+        public FrmUser() : base("User", "用户管理", "用户名", "密码", "权限(管理员/操作员)") { }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -115,6 +116,8 @@ namespace Avatar.Tests
             var label = All(form).OfType<Label>().First(l => l.Text == caption);
             return (T)label.Parent.Controls[label.Parent.Controls.GetChildIndex(label) + 1];
         }
+
+        public static DataTable Table(Form form) => (DataTable)All(form).OfType<DataGridView>().First().DataSource;
 
         public static T Open<T>(FrmMain main, string menu) where T : Form
         {

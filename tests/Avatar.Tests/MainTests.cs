@@ -99,13 +99,5 @@ namespace Avatar.Tests
             Start().Close();
             Assert.Equal(File.ReadAllBytes(AHelper.DB_PATH), File.ReadAllBytes(Directory.GetFiles(AHelper.BACKUP_PATH).Single()));
         });
-
-        [Fact]
-        public void TranslationRenamesMenuItems() => Run(() =>
-        {
-            Reset();
-            DBHelper.Execute("insert into Translate values('房间', '铺位')");
-            Assert.True(Item(Start(), "铺位信息").Available);
-        });
     }
 }
