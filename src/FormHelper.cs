@@ -25,14 +25,16 @@ namespace Avatar
             row.Controls.AddRange(buttons);
             table.Controls.Add(row, 1, fields.Length);
             form.Controls.Add(table);
-            form.AutoSize = true;
-            form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         }
 
         public static DataGridView Grid(Form form, params Control[] tools)
         {
             var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            grid.DataBindingComplete += (s, e) =>
+            {
+                if (grid.Columns.Contains("Id")) grid.Columns["Id"].Visible = false;
+            };
             var row = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
             row.Controls.AddRange(tools);
             form.Controls.Add(grid);

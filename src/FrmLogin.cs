@@ -38,6 +38,8 @@ namespace Avatar
             FormHelper.Fields(this, new[] { "用户名", "密码" }, new Control[] { cmbUser, txtPassword },
                 this.btnLogin = FormHelper.Button("登录", this.btnLogin_Click), FormHelper.Button("退出", (s, e) => this.Close()));
             this.AcceptButton = this.btnLogin;
+            this.AutoSize = true;
+            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = $"{AHelper.SOFTNAME} - 用户登录";

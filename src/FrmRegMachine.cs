@@ -35,6 +35,8 @@ namespace Avatar
             this.txtRegCode = new TextBox();
             FormHelper.Fields(this, new[] { "机器码", "注册码" }, new Control[] { txtMachineCode, txtRegCode },
                 FormHelper.Button("注册", this.btnRegister_Click), FormHelper.Button("关闭", (s, e) => this.Close()));
+            this.AutoSize = true;
+            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "注册软件";
