@@ -10,8 +10,8 @@ namespace Avatar
         public FrmReceiptNo()
         {
             InitializeComponent();
-            txtPrefix.Text = IniHelper.ReadString("ReceiptNo", "Prefix", "SJ", null);
-            numLength.Value = int.Parse(IniHelper.ReadString("ReceiptNo", "Length", "3", null));
+            txtPrefix.Text = ReceiptHelper.Prefix;
+            numLength.Value = ReceiptHelper.Length;
         }
 
         private void Preview(object sender, EventArgs e) => txtPreview.Text = ReceiptHelper.NewReceiptNo(txtPrefix.Text.Trim(), (int)numLength.Value);

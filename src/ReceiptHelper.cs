@@ -22,11 +22,15 @@ namespace Avatar
                     item.Caption = item.Caption?.Replace((string)row[0], row[1].ToString());
         }
 
+        /// <summary>The receipt number's prefix and serial length saved in the ini.</summary>
+        public static string Prefix => IniHelper.ReadString("ReceiptNo", "Prefix", "SJ", null);
+        public static int Length => int.Parse(IniHelper.ReadString("ReceiptNo", "Length", "3", null));
+
         /// <summary>Prefix + yyyyMMdd + a serial one above today's highest, zero-padded; missing arguments come from the ini.</summary>
         public static string NewReceiptNo(string prefix = null, int length = 0)
         {
-            prefix = prefix ?? IniHelper.ReadString("ReceiptNo", "Prefix", "SJ", null);
-            if (length == 0) length = int.Parse(IniHelper.ReadString("ReceiptNo", "Length", "3", null));
+            prefix = prefix ?? Prefix;
+            if (length == 0) length = Length;
             var head = prefix + DateTime.Now.ToString("yyyyMMdd");
             var highest = DBHelper.Query("select ReceiptNo from Receipt where ReceiptNo like @p0", head + "%").Rows.Cast<DataRow>()
                 .Select(r => int.TryParse(((string)r[0]).Substring(head.Length), out var serial) ? serial : 0).DefaultIfEmpty(0).Max();
