@@ -231,7 +231,7 @@ namespace Avatar
 
         #region 数据字典
         //Translate
-        private void barBtnTransplate_ItemClick(object sender, ItemClickEventArgs e)
+        private void barBtnTranslate_ItemClick(object sender, ItemClickEventArgs e)
         {
             FrmTranslate frm = new FrmTranslate();
             frm.MdiParent = this;
@@ -452,7 +452,7 @@ namespace Avatar
             this.barBtnBackupPath = new BarButtonItem();
             this.barBtnCreateShortCut = new BarButtonItem();
             this.barBtnSetting = new BarButtonItem();
-            this.barBtnTransplate = new BarButtonItem();
+            this.barBtnTranslate = new BarButtonItem();
             this.barBtnCompany = new BarButtonItem();
             this.barBtnReceiptNo = new BarButtonItem();
             this.barBtnReceiptStatus = new BarButtonItem();
@@ -528,7 +528,7 @@ namespace Avatar
             this.barBtnCreateShortCut,
             this.barBtnSystem,
             this.barBtnSetting,
-            this.barBtnTransplate,
+            this.barBtnTranslate,
             this.barBtnCompany,
             this.barBtnReceiptNo,
             this.barBtnReceiptStatus,
@@ -632,7 +632,7 @@ namespace Avatar
             new LinkPersistInfo(this.skinDropDown),
             new LinkPersistInfo(this.barBtnSystem),
             new LinkPersistInfo(this.barBtnSetting),
-            new LinkPersistInfo(this.barBtnTransplate),
+            new LinkPersistInfo(this.barBtnTranslate),
             new LinkPersistInfo(this.barBtnCompany),
             new LinkPersistInfo(this.barBtnReceiptNo),
             new LinkPersistInfo(this.barBtnReceiptStatus),
@@ -744,17 +744,17 @@ namespace Avatar
             this.barBtnSetting.PaintStyle = BarItemPaintStyle.CaptionGlyph;
             this.barBtnSetting.ItemClick += new ItemClickEventHandler(this.barBtnSetting_ItemClick);
             // 
-            // barBtnTransplate
+            // barBtnTranslate
             // 
-            this.barBtnTransplate.AccessibleName = "";
-            this.barBtnTransplate.ActAsDropDown = true;
-            this.barBtnTransplate.Alignment = BarItemLinkAlignment.Left;
-            this.barBtnTransplate.Caption = "数据字典";
-            this.barBtnTransplate.Hint = null;
-            this.barBtnTransplate.Id = 25;
-            this.barBtnTransplate.Name = "barBtnTransplate";
-            this.barBtnTransplate.PaintStyle = BarItemPaintStyle.CaptionGlyph;
-            this.barBtnTransplate.ItemClick += new ItemClickEventHandler(this.barBtnTransplate_ItemClick);
+            this.barBtnTranslate.AccessibleName = "";
+            this.barBtnTranslate.ActAsDropDown = true;
+            this.barBtnTranslate.Alignment = BarItemLinkAlignment.Left;
+            this.barBtnTranslate.Caption = "数据字典";
+            this.barBtnTranslate.Hint = null;
+            this.barBtnTranslate.Id = 25;
+            this.barBtnTranslate.Name = "barBtnTranslate";
+            this.barBtnTranslate.PaintStyle = BarItemPaintStyle.CaptionGlyph;
+            this.barBtnTranslate.ItemClick += new ItemClickEventHandler(this.barBtnTranslate_ItemClick);
             // 
             // barBtnCompany
             // 
@@ -1068,7 +1068,7 @@ namespace Avatar
         private SkinDropDownButtonItem skinDropDown;
         private BarButtonItem barBtnSystem;
         private BarButtonItem barBtnSetting;
-        private BarButtonItem barBtnTransplate;
+        private BarButtonItem barBtnTranslate;
         private BarButtonItem barBtnCompany;
         private BarButtonItem barBtnReceiptNo;
         private BarButtonItem barBtnReceiptStatus;
