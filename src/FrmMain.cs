@@ -144,29 +144,29 @@ namespace Avatar
         //改变Tab
         public void ChangeActiveTab(bool isEditTab)
         {
+            int listTabIndex = -1;
             int editTabIndex = -1;
-            int newTabIndex = -1;
             for (int i = 0; i < xtraTabbedMdiManager1.Pages.Count; i++)
             {
-                // editTabIndex ends up holding the page whose image is 0.
-                if (xtraTabbedMdiManager1.Pages[i].ImageIndex == 0) editTabIndex = i;
+                // listTabIndex ends up holding the page whose image is 0.
+                if (xtraTabbedMdiManager1.Pages[i].ImageIndex == 0) listTabIndex = i;
                 // If several pages match, the last one found wins.
-                if (xtraTabbedMdiManager1.Pages[i].ImageIndex == 1 || xtraTabbedMdiManager1.Pages[i].ImageIndex == 2) newTabIndex = i;
+                if (xtraTabbedMdiManager1.Pages[i].ImageIndex == 1 || xtraTabbedMdiManager1.Pages[i].ImageIndex == 2) editTabIndex = i;
             }
 
             if (isEditTab)
             {
-                xtraTabbedMdiManager1.Pages[newTabIndex].Text = "修改单据";
-                xtraTabbedMdiManager1.Pages[newTabIndex].ImageIndex = 2;
-                xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[newTabIndex];
+                xtraTabbedMdiManager1.Pages[editTabIndex].Text = "修改单据";
+                xtraTabbedMdiManager1.Pages[editTabIndex].ImageIndex = 2;
+                xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[editTabIndex];
                 barBtnReceiptNo.Enabled = false;
             }
             else
             {
-                xtraTabbedMdiManager1.Pages[newTabIndex].Text = "新开单据";
-                xtraTabbedMdiManager1.Pages[newTabIndex].ImageIndex = 1;
+                xtraTabbedMdiManager1.Pages[editTabIndex].Text = "新开单据";
+                xtraTabbedMdiManager1.Pages[editTabIndex].ImageIndex = 1;
                 // Leaving edit mode resets the editor tab to "new" and selects the image-0 tab.
-                xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[editTabIndex];
+                xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[listTabIndex];
                 barBtnReceiptNo.Enabled = true;
             }
         }
